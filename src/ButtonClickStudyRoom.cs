@@ -1,0 +1,61 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens the study room screen, camera position 2.
+/// </summary>
+public class ButtonClickStudyRoom : MonoBehaviour {
+
+	public SpriteRenderer buttonMenu;
+	public Sprite[] changeButton;
+
+	public GameObject mainCamera;
+	CameraPosition CP;
+
+	public bool boolSwitchCamera;
+
+	//Audio
+	public GameObject audioSFX;
+	private A_SFX AS;
+
+	void Start () {
+	
+		mainCamera = GameObject.Find("SCRIPT_Menu");
+		CP = mainCamera.GetComponent<CameraPosition>();
+		AS= audioSFX.GetComponent<A_SFX>();
+	}
+	
+
+	void Update () {
+	
+		if(boolSwitchCamera)
+			{
+				if(Input.GetMouseButtonUp(0))
+				{
+					buttonMenu =GetComponent<SpriteRenderer>();
+					buttonMenu.sprite = changeButton[0];
+					AS.boolPlayClick=true;
+					CP.cameraPost=2;
+					boolSwitchCamera=false;
+				}
+
+				if(Input.GetMouseButtonDown(0))
+				{
+					buttonMenu =GetComponent<SpriteRenderer>();
+					buttonMenu.sprite = changeButton[1];
+					AS.boolPlay=true;
+				}
+			}	
+	}
+	
+	void OnMouseDown()
+	{
+		
+		boolSwitchCamera=true;
+	}
+
+	void OnMouseExit()
+	{
+		
+		boolSwitchCamera=false;
+	}
+}
