@@ -67,7 +67,8 @@ public class Host {
 			if (!float.TryParse (argument, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) || seconds < 0) {
 				return new List<string> { "refused: wait takes a number of seconds" };
 			}
-			for (int i = 0; i < Math.Round (seconds / frameSeconds); i++) {
+			int frames = (int)Math.Round (seconds / frameSeconds);
+			for (int i = 0; i < frames; i++) {
 				Frame (Engine.pointer, false, false);
 			}
 			break;

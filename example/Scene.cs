@@ -76,7 +76,7 @@ public static class Scene {
 		LMT.objTrain = Make ("LoadingTrain", 6, -2);
 		loading.AddComponent<_GetVAriable> ().objSCript1 = loading;
 
-		//7 Play
+		//7 Play, 8 Game over
 		BuildPlay (scriptMenu, sfx2);
 
 		//Window and camera, after the scripts that set cameraPost, so that the camera and the music
