@@ -41,6 +41,11 @@ public class Host {
 			if (!OnScreen (target)) {
 				return new List<string> { "refused: " + argument + " does not show on screen" };
 			}
+			// The open quit dialog covers the menu, so only it and its buttons take the pointer.
+			GameObject dialog = GameObject.Find ("CloseDialog");
+			if (dialog != null && target != dialog && target.transform.parent != dialog.transform) {
+				return new List<string> { "refused: " + argument + " is behind CloseDialog" };
+			}
 		}
 
 		switch (verb) {

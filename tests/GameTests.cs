@@ -125,6 +125,8 @@ public class GameTests {
 		Assert.Contains ("CloseDialog shown", opened);
 		Assert.Contains ("time scale 0.00", opened);
 		Assert.Empty (Run ("wait 1"));
+		// The dialog covers the menu: a click behind it would leave time stopped on another screen.
+		Assert.Equal (new[] { "refused: BtnPlay is behind CloseDialog" }, Run ("click BtnPlay"));
 		List<string> closed = Run ("click BtnTidak");
 		Assert.Contains ("CloseDialog hidden", closed);
 		Assert.Contains ("time scale 1.00", closed);
