@@ -35,7 +35,7 @@ public class GameTests {
 	}
 
 	static string Camera (int screen) {
-		return "MainCamera position " + screen * 20 + ".00, 0.00, -10.00";
+		return "MainCamera position " + screen * Scene.screenWidth + ".00, 0.00, -10.00";
 	}
 
 	List<string> ToPlay () {
