@@ -21,8 +21,8 @@ public class P_AnimCoin : MonoBehaviour {
 		CP = scriptMenu.GetComponent<CameraPosition>();
 		PMQ = BGplay.GetComponent<P_MainQuiz>();
 
-		// The countdown is set only here, so returning to the play screen does not restart the
-		// wait.
+		// The countdown is set here and again by the continue button, which restarts the wait for
+		// each question.
 		timeCoin=setupTimeCoin;
 	}
 	

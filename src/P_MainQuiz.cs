@@ -110,8 +110,8 @@ public class P_MainQuiz : MonoBehaviour {
 			}
 		}
 
-		// Leaving camera 7 resets the score, speed, train and step count, so reaching camera 7
-		// again restarts from question 1.
+		// Leaving camera 7 resets the wrong answers, speed, train and step count, so reaching
+		// camera 7 again restarts from question 1.
 		if (CP.cameraPost == 7) {
 
 			if (boolViewBacteri) {
